@@ -20,11 +20,9 @@ namespace TrahApp
             OleDbCommand comm = new OleDbCommand(sqlStr, conn);
             comm.CommandType = CommandType.Text;
             comm.CommandText = (sqlStr);
-            // Open runs before the try, so a failure to open reaches the caller as an exception
-            // instead of a message box.
-            conn.Open();
            try
             {
+                conn.Open();
                 comm.ExecuteNonQuery();
                
             }
