@@ -19,7 +19,7 @@ namespace TrahApp
             OleDbConnection conn = new OleDbConnection(connectionString);
             OleDbCommand comm = new OleDbCommand(sqlStr, conn);
             comm.CommandType = CommandType.Text;
-            comm.CommandText = (sqlStr);
+            comm.CommandText = sqlStr;
            try
             {
                 conn.Open();
